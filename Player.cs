@@ -27,16 +27,17 @@ public static class Player
 	/// <summary>Runs one line: `Script.Method [number]` clicks a button, `Escape` presses it, `wait N` lets N seconds pass.</summary>
 	public static string Do(string line)
 	{
-		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).Append("").ToArray();
-		if (words[0] == "Escape") Engine.Frame(KeyCode.Escape);
-		else if (words[0] == "wait") for (var i = int.Parse(words[1]); i > 0; i--) Engine.Frame(null, 1);
+		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		var command = words.FirstOrDefault() ?? "";
+		if (command == "Escape") Engine.Frame(KeyCode.Escape);
+		else if (command == "wait") for (var i = int.Parse(words[1]); i > 0; i--) Engine.Frame(null, 1);
 		else
 		{
-			var name = words[0].Split('.');
+			var name = command.Split('.');
 			var script = Engine.scripts.FirstOrDefault(s => s.GetType().Name == name[0]);
 			var button = script?.GetType().GetMethod(name[^1]);
-			if (button == null) return "scene " + Engine.sceneIndex + " holds no button " + words[0];
-			button.Invoke(script, words.Skip(1).SkipLast(1).Select(w => (object)int.Parse(w)).ToArray());
+			if (button == null) return "scene " + Engine.sceneIndex + " holds no button " + command;
+			button.Invoke(script, words.Skip(1).Select(w => (object)int.Parse(w)).ToArray());
 			Engine.Frame();
 		}
 		return State();
